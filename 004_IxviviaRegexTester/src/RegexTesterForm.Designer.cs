@@ -126,6 +126,7 @@ namespace Ixvivia.RegexTester
 			this.txtRegex.Size = new global::System.Drawing.Size(727, 21);
 			this.txtRegex.TabIndex = 1;
 			this.txtRegex.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.txtRegex.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.txtRegex_KeyDown);
 			this.txtReplacement.Anchor = (AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right);
 			this.txtReplacement.BorderStyle = BorderStyle.FixedSingle;
 			this.txtReplacement.Enabled = false;
@@ -135,6 +136,7 @@ namespace Ixvivia.RegexTester
 			this.txtReplacement.Size = new global::System.Drawing.Size(727, 21);
 			this.txtReplacement.TabIndex = 5;
 			this.txtReplacement.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.TextBox_KeyDown);
+			this.txtReplacement.KeyDown += new global::System.Windows.Forms.KeyEventHandler(this.txtReplacement_KeyDown);
 			this.txtResult.BackColor = Color.White;
 			this.txtResult.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.txtResult.ImeMode = ImeMode.On;
