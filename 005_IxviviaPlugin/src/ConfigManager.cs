@@ -118,7 +118,7 @@ namespace Ixvivia.Plugin
                 // A CRLF inside a value is written as the literal text \r\n so the value stays on
                 // one line. LoadConfig turns it back.
                 tempConfigBuilder.AppendFormat("{0}={1}", variableName, tempField.GetValue(config).ToString().EncodeLineChar());
-                tempConfigBuilder.AppendLine();
+                tempConfigBuilder.Append("\r\n");
             }
             return tempConfigBuilder.ToString();
         }
