@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
@@ -10,7 +11,7 @@ namespace PluginTest
 {
     public class Plugin : Ixvivia.Plugin.PelsaTec
     {
-        public void Create(string taskPath, string pluginPath, string pluginData, IxviviaInformation ixviviaInfo, Ixvivia.Plugin.Action action, bool firstCall)
+        public void Create(TaskInfo taskInfo, IxviviaInfo ixviviaInfo, PluginCreateOccasion createOccasion, ref bool supportMuiltThreads, bool firstCall, ref object pluginGlobalObject)
         {
 		    WriteLog("Creating plugin...");
         }
@@ -19,26 +20,68 @@ namespace PluginTest
 
         /// <summary>
         /// Implemented explicitly, so this member is reachable only through an PelsaTec reference and
-        /// not on a Plugin variable. The empty string is its return value.
+        /// not on a Plugin variable. The task's plugin data is left as it is.
         /// </summary>
-        string Ixvivia.Plugin.PelsaTec.Dispose(Ixvivia.Plugin.Action action)
+        void Ixvivia.Plugin.PelsaTec.Dispose(PluginDisposeOccasion disposeOccasion, ref string taskPluginData)
         {
             WriteLog("Disposing plugin...");
-            return "";
         }
 
-        public SettingForm GetSettingForm(string taskPath, string[] selectedTaskPaths, string pluginPath, IxviviaInformation ixviviaInfo)
+        public SettingFormBase GetSettingFormByUI(TaskInfo taskInfo, IxviviaInfo ixviviaInfo)
         {
             return new Form1();
         }
 
-        public RequiredOptions GetRequiredOptions()
+        public SettingPanelBase GetSettingPanelByUI(TaskInfo taskInfo, IxviviaInfo ixviviaInfo)
+        {
+            return null;
+        }
+
+        public RequiredOptions GetRequiredOptionsByUI(TaskInfo taskInfo)
         {
             // Returns the zero value of RequiredOptions, so no options are requested.
             return default(RequiredOptions);
         }
 
-        public event LogEventHanlder Log;
+        public List<string> GetExtractionRuleNamesByUI(TaskInfo taskInfo)
+        {
+            return new List<string>();
+        }
+
+        public List<string> GetFieldNamesByUI(TaskInfo taskInfo)
+        {
+            return new List<string>();
+        }
+
+        public List<FieldFixedValue> GetFieldFixedValuesByUI(string extractionRule, string fieldName, TaskInfo taskInfo)
+        {
+            return new List<FieldFixedValue>();
+        }
+
+        public List<InputParameter> GetInputParametersByUI(string layer, TaskInfo taskInfo)
+        {
+            return new List<InputParameter>();
+        }
+
+        public List<StartingUrlParameter> GetStartingUrlParametersByUI(TaskInfo taskInfo)
+        {
+            return new List<StartingUrlParameter>();
+        }
+
+        public string ReplaceStartingUrlParametersByUI(TaskInfo taskInfo, string startingUrl)
+        {
+            return startingUrl;
+        }
+
+        public event LogEventHandler Log;
+        public event EventHandler PauseTask;
+        public event EventHandler StopTask;
+        public event RestartIxviviaEventHandler RestartIxvivia;
+        public event EventHandler EnterTaskRecovery;
+        public event EventHandler RecycleCurrentUrl;
+        public event EventHandler SetTaskAsAvailable;
+        public event EventHandler SetTaskAsUnavailable;
+        public event CreateWebScreenshotEventHandler CreateWebScreenshot;
 	
         public string Visit(string url, byte[] postData, string layer, string cookie, string referer)
         {
@@ -46,33 +89,44 @@ namespace PluginTest
             return "<html>test</html>";
         }
 
-        public StringCollection PickNextLayerUrls(string htmlText, string layer, string url, string cookie)
+        public List<string> PickNextLayerUrls(LayerHtmlInfo layerHtml, string cookie, SmartNavigationType smartType, bool useClickXPath)
         {
-            WriteLog("Pick next layer URLs from the source of " + layer);
+            WriteLog("Pick next layer URLs from the source of " + layerHtml.Layer);
 
-            StringCollection nextLayerUrls = new StringCollection();
+            List<string> nextLayerUrls = new List<string>();
             nextLayerUrls.Add("http://www.sample-site.example/buy");
             nextLayerUrls.Add("http://www.sample-site.example/help");
             return nextLayerUrls;
         }
 
-        public string PickNextPageUrl(string htmlText, string layer, string url, string cookie)
+        public void ProcessNextPageUrl(ref NextPageUrl nextPageUrl, LayerHtmlInfo layerHtml, string cookie)
         {
-            WriteLog("Pick next page URL from the source of " + layer);
-            return "http://www.sample-site.example";
+            WriteLog("Pick next page URL from the source of " + layerHtml.Layer);
+            nextPageUrl.PluginSetUrl = "http://www.sample-site.example";
         }
 
-        public IxviviaWebProxy GetWebProxy(string requestingUrl, int retryTimes)
+        public void FilterNextLayerUrls(ref List<NextLayerUrl> nextLayerUrls, LayerHtmlInfo layerHtml)
+        {
+            WriteLog("Filtering next layer URLs...");
+        }
+
+        public CheckHistoryUrlResult CheckHistoryUrl(string url, string parentLayer)
+        {
+            WriteLog("Checking history URL: " + url);
+            return CheckHistoryUrlResult.HistoryUrlNotExisted;
+        }
+
+        public IxviviaWebProxy GetWebProxy(string requestingUrl, int retryTimes, string layer)
         {
             WriteLog("Return a web proxy address to Ixvivia...");
             // The address is the same for every URL and retry count.
-            return new IxviviaWebProxy("203.0.113.37", 8080);
+            return IxviviaWebProxy.Create("203.0.113.37", 8080);
         }
 
-        public string LoadStartingUrl(string template, ref int position, string cookie)
+        public void ProcessStartingUrl(ref StartingUrlInfo startingUrl, string cookie)
         {
             WriteLog("Loading start url from database...");
-            return "http://www.sample-site.example";
+            startingUrl.PluginSetStartingUrl = "http://www.sample-site.example";
         }
 
         public string Login(string url)
@@ -81,55 +135,72 @@ namespace PluginTest
             return "";
         }
 
-        public bool Filter(string result, string extractionRule, string dataColumn, DataRow extractingResultRow)
+        public FilterResultResult FilterResult(string result, ExtractionRuleInfo extractionRule, ResultRowExt extractingResultRow, bool beforeDownload)
         {
-            // Always returning true keeps every extracted value; the indent of 1 nests this
+            // Always retaining the row keeps every extracted value; the indent of 1 nests this
             // message under the message logged before it.
             WriteLog("Filtering extraction result...", 1);
-            return true;
+            return FilterResultResult.RetainResultRow;
         }
 
-        public string ExtractResult(string extractionRule, string dataColumn, string htmlText, string url)
+        public string ExtractResult(ExtractionRuleInfo extractionRule, LayerHtmlInfo layerHtml, ResultRowExt extractingResultRow, SmartExtractionType smartType)
         {
             WriteLog("Extracting extraction result...", 1);
             return "Extracted result";
         }
 
-        public bool ProcessResultRow(DataRow row)
+        public string ReplaceResult(string result, ExtractionRuleInfo extractionRule, LayerHtmlInfo layerHtml, ResultRowExt extractingResultRow, string extractionXPath)
         {
-            WriteLog("Proccessing extraction result row...");
-            return true;
+            WriteLog("Replacing extraction result...", 1);
+            return result;
         }
 
-        public string DownloadContentFile(string url, string path, string fileNamePrefix, bool skipIfFileExisted, string cookie, string referer, DataRow extractingResultRow)
+        public ProcessResultRowResult ProcessResultRow(ref List<ResultRowExt> extractedResultRows, LayerPageInfo layerPage, int currentResultCount)
         {
-            WriteLog("Downloading content file...");
+            WriteLog("Proccessing extraction result row...");
+            return ProcessResultRowResult.RetainResultRow;
+        }
+
+        public void PublishResultRow(ResultRow extractedResultRow, bool isErrorRows)
+        {
+            WriteLog("Publishing extraction result row...");
+        }
+
+        public string DownloadFile(string url, DownloadFileInfo downloadFileInfo, ExtractionRuleInfo extractionRule, ResultRowExt extractingResultRow, string cookie, string referer)
+        {
+            bool singleFile = downloadFileInfo.DownloadFileType == DownloadFileType.SingleFile;
+            WriteLog(singleFile ? "Downloading single file..." : "Downloading content file...");
             // Path.GetFileName keeps only the part after the last directory separator, so a path
             // of @"C:\dl\a.jpg" with prefix "x_" gives "x_a.jpg". A path ending in a separator
             // yields just the prefix, and a null path with a null prefix yields an empty string.
-            return fileNamePrefix + Path.GetFileName(path);
-        }
-
-        public string DownloadSingleFile(string url, string path, string fileNamePrefix, bool skipIfFileExisted, string cookie, string referer, DataRow extractingResultRow)
-        {
-            WriteLog("Downloading single file...");
-            return fileNamePrefix + Path.GetFileName(path);
+            return downloadFileInfo.FileNamePrefix + Path.GetFileName(downloadFileInfo.FilePath);
         }
 
         /// <summary>
         /// The skipped flag is ignored, so the same prefixed name comes back whether or not the
         /// download was skipped.
         /// </summary>
-        public string ProcessContentFile(string path, string fileNamePrefix, bool skipped, DataRow extractingResultRow)
+        public string ProcessFile(DownloadFileInfo downloadFileInfo, ExtractionRuleInfo extractionRule, ResultRowExt extractingResultRow)
         {
-            WriteLog("Proccessing downloaded content file...", 1);
-            return fileNamePrefix + Path.GetFileName(path);
+            bool singleFile = downloadFileInfo.DownloadFileType == DownloadFileType.SingleFile;
+            WriteLog(singleFile ? "Proccessing downloaded single file..." : "Proccessing downloaded content file...", 1);
+            return downloadFileInfo.FileNamePrefix + Path.GetFileName(downloadFileInfo.FilePath);
         }
 
-        public string ProcessSingleFile(string path, string fileNamePrefix, bool skipped, System.Data.DataRow extractingResultRow)
+        public CheckActionFailureResult CheckActionFailure(ActionFailureType failureType, int failureTimes, LayerHtmlInfo layerHtml, ResultRow extractingResultRow)
         {
-            WriteLog("Proccessing downloaded single file...", 1);
-            return fileNamePrefix + Path.GetFileName(path);
+            WriteLog("Checking action failure...");
+            return CheckActionFailureResult.ActionNotFailed;
+        }
+
+        public void SetInputParameters(ref Dictionary<string, InputParameter> parameters, LayerHtmlInfo layerHtml, ResultRow extractingResultRow, CaptchaInfo captchaInfo)
+        {
+            WriteLog("Setting input parameters...");
+        }
+
+        public void ProcessSkipLayer(ref SkipLayerInfo skipLayerInfo)
+        {
+            WriteLog("Processing skip layer...");
         }
 
         /// <summary>
@@ -141,7 +212,7 @@ namespace PluginTest
         {
             if (Log != null)
             {
-                Log(this, new LogEventArgs(message));
+                Log(this, LogEventArgs.Create(message));
             }
         }
 
@@ -149,7 +220,7 @@ namespace PluginTest
         {
             if (Log != null)
             {
-                Log(this, new LogEventArgs(message, indent));
+                Log(this, LogEventArgs.Create(message, indent));
             }
         }
 
