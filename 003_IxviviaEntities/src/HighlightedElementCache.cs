@@ -1,6 +1,3 @@
-using CefSharp;
-using CefSharp.WinForms;
-
 namespace Ixvivia.Entities
 {
     public class HighlightedElementCache

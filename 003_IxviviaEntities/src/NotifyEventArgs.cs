@@ -1,7 +1,5 @@
 using Ixvivia.Common;
 using Ixvivia.Plugin;
-using HtmlAgilityPack;
-using Newtonsoft.Json;
 using System;
 
 namespace Ixvivia.Entities

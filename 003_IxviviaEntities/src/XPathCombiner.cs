@@ -38,7 +38,7 @@ namespace Ixvivia.Entities
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public static String[] CombineRelativeXPaths(String xpaths, String segmentXPath)
 		{
-			var splittedXPaths = StringUtility.SplitByNewLine((String)xpaths);
+			var splittedXPaths = StringUtility.SplitByLineChar((String)xpaths);
 			var combinedXPaths = new List<String>();
 
 			var expectedPrefix = (String)RemoveSegmentIndex((Object)segmentXPath);
