@@ -83,6 +83,7 @@ namespace Ixvivia.Tests
                             inputs = open.Controls.Find("txtRegex", true).Length + open.Controls.Find("btnMatch", true).Length;
                             timer.Stop();
                             open.Close();
+                            return;
                         }
                     }
                 };
