@@ -32,12 +32,12 @@ namespace Ixvivia.Plugin
         /// </summary>
         public static Image ConvertBytesToImage(byte[] bytes)
         {
-            using (MemoryStream ms = new MemoryStream(bytes))
-            {
-                Image ret = Image.FromStream(ms);
+            // The image reads from its stream for as long as it lives, so the stream is not
+            // disposed here.
+            MemoryStream ms = new MemoryStream(bytes);
+            Image ret = Image.FromStream(ms);
 
-                return ret;
-            }
+            return ret;
         }
         #endregion
     }

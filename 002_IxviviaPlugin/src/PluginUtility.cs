@@ -24,6 +24,15 @@ namespace Ixvivia.Plugin
         /// </summary>
         public static string GetPluginFolder()
         {
+            return GetPluginFolder(Assembly.GetCallingAssembly());
+        }
+
+        /// <summary>
+        /// 获取插件dll所在文件夹
+        /// </summary>
+        /// <param name="pluginAssembly">插件dll</param>
+        private static string GetPluginFolder(Assembly pluginAssembly)
+        {
             if (OpenedByIxvivia)
             {
                 return PluginFolderSetByIxvivia;
@@ -32,9 +41,9 @@ namespace Ixvivia.Plugin
             {
                 // Location is empty for an assembly loaded from bytes, and then the folder is an
                 // empty string.
-                if (Assembly.GetCallingAssembly().Location != "")
+                if (pluginAssembly.Location != "")
                 {
-                    return Path.GetDirectoryName(Assembly.GetCallingAssembly().Location);
+                    return Path.GetDirectoryName(pluginAssembly.Location);
                 }
                 else
                 {
@@ -49,7 +58,7 @@ namespace Ixvivia.Plugin
         public static string GetConfigFilePath()
         {
             // Uses the calling assembly's simple name, so an assembly named Foo gives "Foo.cfg".
-            return GetConfigFilePathPrivate(Assembly.GetCallingAssembly().GetName().Name + ".cfg");
+            return GetConfigFilePathPrivate(Assembly.GetCallingAssembly().GetName().Name + ".cfg", Assembly.GetCallingAssembly());
         }
 
         /// <summary>
@@ -58,7 +67,7 @@ namespace Ixvivia.Plugin
         /// <param name="pluginName">插件名称</param>
         public static string GetConfigFilePath(string pluginName)
         {
-            return GetConfigFilePathPrivate(pluginName + ".cfg");
+            return GetConfigFilePathPrivate(pluginName + ".cfg", Assembly.GetCallingAssembly());
         }
         #endregion
 
@@ -67,9 +76,10 @@ namespace Ixvivia.Plugin
         /// 获取插件配置文件所在路径
         /// </summary>
         /// <param name="fileName">配置文件的文件名</param>
-        private static string GetConfigFilePathPrivate(string fileName)
+        /// <param name="pluginAssembly">插件dll</param>
+        private static string GetConfigFilePathPrivate(string fileName, Assembly pluginAssembly)
         {
-            string pluginFolder = PluginUtility.GetPluginFolder();
+            string pluginFolder = PluginUtility.GetPluginFolder(pluginAssembly);
 
             // If the folder is empty, Path.Combine returns just the file name, so the path is
             // relative to the current directory.

@@ -119,8 +119,8 @@ namespace Ixvivia.Tests
         [Fact]
         public void PluginUtilityBuildsConfigPath()
         {
-            // The folder is the SDK assembly's; the file name is the caller's.
-            string folder = Path.GetDirectoryName(typeof(PluginUtility).Assembly.Location);
+            // The folder and the file name are the caller's.
+            string folder = Path.GetDirectoryName(typeof(PluginSdkTests).Assembly.Location);
             Assert.Equal(Path.Combine(folder, "Ixvivia.Tests.cfg"), PluginUtility.GetConfigFilePath());
             Assert.Equal(Path.Combine(folder, "Other.cfg"), PluginUtility.GetConfigFilePath("Other"));
         }
