@@ -420,7 +420,10 @@ namespace Ixvivia.Entities
 
             if (configuration.ApplyRequestHeadersForSimulateClick)
             {
-                configuration.RequestHeaders.ToDictionary(h => h.Name, h => h.Value);
+                foreach (var header in configuration.RequestHeaders.ToDictionary(h => h.Name, h => h.Value))
+                {
+                    headers[header.Key] = header.Value;
+                }
             }
 
         }
@@ -495,14 +498,20 @@ namespace Ixvivia.Entities
                 cefWebBrowser.Stop();
             }
 
-            // This loop has no timeout. It returns only when loading ends and the browser is
-            // initialized, pumping messages so both can happen.
+            // This loop returns when loading ends and the browser is initialized, pumping messages
+            // so both can happen, or after WaitingReadyStateTimeout seconds, as WaitReadyState does.
+            System.DateTime end = System.DateTime.Now.AddSeconds(Configuration.Load().WaitingReadyStateTimeout);
             while (
                   cefWebBrowser.IsLoading      //若正在加载
                   || cefWebBrowser.IsBrowserInitialized == false //或浏览器未初始化
             )
             {
                 Application.DoEvents();
+
+                if (DateTime.Now > end) //若已经超时
+                {
+                    break;
+                }
             }
 
         }
@@ -705,9 +714,8 @@ namespace Ixvivia.Entities
                 WriteChineseLog(1, "GetDocumentHtml,HTML长度{0}", cefReturnResult.ErrorMessage); //记录错误信息
             }
 
-            // The error is only logged; the HTML value is still returned, so the caller gets
-            // whatever the result holds.
-            return cefReturnResult.ResultValue.ToString();              //返回加载网页的Html代码
+            // The error is only logged; the caller then gets an empty HTML.
+            return cefReturnResult?.ResultValue?.ToString() ?? "";              //返回加载网页的Html代码
         }
         /// <summary>
         /// 获取当前Web浏览器下指定Frame的Html代码
@@ -898,9 +906,10 @@ namespace Ixvivia.Entities
 
                 if (paramValue != "")
                 {
-                    // SendKeys types into whatever window has focus. The 200 ms pause lets the
+                    // SendKeys types into whatever window has focus; its special characters are
+                    // put in braces so they are typed as they are. The 200 ms pause lets the
                     // page handle the keys before the next step.
-                    SendKeys.SendWait(paramValue);
+                    SendKeys.SendWait(System.Text.RegularExpressions.Regex.Replace(paramValue, "[+^%~(){}\\[\\]]", "{$0}"));
                     SimulateClick.DelayMilliseconds(200);
                 }
 

@@ -493,12 +493,12 @@ namespace Ixvivia.Entities
             var subFrames = new List<IFrame>();
             var frameIdList = GetBrowser().GetFrameIdentifiers();
             // Frame ids are sorted so that sub-frame positions are numbered in a stable order.
-            // Sub-frame index N (1-based) is the Nth non-main frame in this order.
+            // Sub-frame index N (1-based) is the Nth valid non-main frame in this order.
             frameIdList.Sort();
             foreach (var frameID in frameIdList)
             {
 	            var frame = GetBrowser().GetFrame(frameID);
-	            if (!frame.IsMain)
+	            if (!frame.IsMain && frame.IsValid)
 	            {
 		            subFrames.Add(frame);
 	            }
@@ -698,8 +698,8 @@ namespace Ixvivia.Entities
                 // The script returns "x,y" as floats, which are truncated toward zero. Example:
                 // "12.7,30.2" clicks at (12,30). A result without a comma fails at temp[1].
                 var temp = message.Split(',');
-                var x = (int) float.Parse(temp[0]);
-                var y = (int) float.Parse(temp[1]);
+                var x = (int) float.Parse(temp[0], System.Globalization.CultureInfo.InvariantCulture);
+                var y = (int) float.Parse(temp[1], System.Globalization.CultureInfo.InvariantCulture);
                 var browserHost = this.GetBrowserHost();
                 // The mouse-down is sent, then 200 ms later the mouse-up (mouseUp=true), so the
                 // page sees a separate press and release at the same point.
@@ -1085,18 +1085,19 @@ namespace Ixvivia.Entities
                 resultStr = resultStr.Substring(indexOfNewline + base64Prefix.Length);
             }
 
+            byte[] imageBytes;
             try
             {
-                // The decode only checks that the result is valid base64. The image bytes are not
-                // returned, and a decode failure is rethrown with the original exception attached.
-                Convert.FromBase64String(resultStr);
+                // The decoded PNG bytes are returned as the result value; a decode failure is
+                // rethrown with the original exception attached.
+                imageBytes = Convert.FromBase64String(resultStr);
             }
             catch (Exception exception)
             {
                 throw new Exception("Element Sanpshot Failed." + exception.Message, exception);
             }
 
-            return CefReturnResult.CreateSuccess();
+            return CefReturnResult.CreateSuccess(imageBytes);
         }
 
         /// <summary>
@@ -1548,8 +1549,14 @@ namespace Ixvivia.Entities
                 ref bool suppressMessage)
             {
                 var args = CefJsDialogEventArgs.Create(dialogType, messageText);
-                // Invoke is synchronous so handlers can set Accept before it is returned to CEF.
-                cefWebBrowser.Invoke(new Action(() => cefWebBrowser.OnCefJsDialog(args)));
+                // The handlers run on this CEF thread, not through Invoke: the UI thread may be
+                // waiting on the very script that opened the dialog. An accepted dialog is closed
+                // through the callback, so the page goes on.
+                cefWebBrowser.OnCefJsDialog(args);
+                if (args.Accept)
+                {
+                    callback.Continue(true, defaultPromptText);
+                }
                 return args.Accept;
             }
 

@@ -81,8 +81,8 @@ namespace Ixvivia.Entities
                 {
                     HtmlElement e = (HtmlElement)GetCurrent(enumerator);
                     // The comparison is exact and case-sensitive after trimming both sides. An
-                    // option whose InnerText is null would make Trim throw.
-                    if (StringEquals(Trim(GetInnerText(e)), originalText))
+                    // option whose InnerText is null counts as empty text.
+                    if (StringEquals(Trim(GetInnerText(e) ?? ""), originalText))
                     {
                         SetAttribute(e, EncryptedStrings.Get(5366), EncryptedStrings.Get(5386));
 
@@ -188,8 +188,8 @@ namespace Ixvivia.Entities
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         internal static object ToLower(object e)
         {
-            // ToLower uses the current culture.
-            return ((string)e).ToLower();
+            // ToLowerInvariant, so the tag name reads the same under any culture.
+            return ((string)e).ToLowerInvariant();
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -386,12 +386,19 @@ namespace Ixvivia.Entities
             PuppeteerSharp.ScreenshotOptions options;
             options = new PuppeteerSharp.ScreenshotOptions();
             options.Type = PuppeteerSharp.ScreenshotType.Jpeg;
-            // The clip size is taken directly from imageDefaultSize, so zero values are passed
-            // through unchanged, while FullPage asks for the whole scrollable page.
-            options.Clip.Width = imageDefaultSize.Width;
+            // A size with both sides set clips the image to it; a zero side captures the whole
+            // scrollable page (FullPage). PuppeteerSharp takes a clip or FullPage, not both.
+            if (imageDefaultSize.Width != 0 && imageDefaultSize.Height != 0)
+            {
+                options.Clip = new Clip();
+                options.Clip.Width = imageDefaultSize.Width;
 
-            options.Clip.Height = imageDefaultSize.Height;
-            options.FullPage = true;
+                options.Clip.Height = imageDefaultSize.Height;
+            }
+            else
+            {
+                options.FullPage = true;
+            }
 
             var task1 = page.ScreenshotDataAsync(options);
             // The screenshot is waited on synchronously, so the calling thread blocks until the

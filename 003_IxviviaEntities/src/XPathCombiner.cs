@@ -48,8 +48,9 @@ namespace Ixvivia.Entities
 				var singleXPath = (Object)splittedXPaths[i];
 
 				// The index is removed from both sides, so a line under any sibling of the base
-				// path's last element still matches, e.g. "/ul/li[3]/a" against "/ul/li[1]".
-				if (((String)RemoveSegmentIndex((Object)singleXPath)).StartsWith((String)expectedPrefix))
+				// path's last element still matches, e.g. "/ul/li[3]/a" against "/ul/li[1]"; the
+				// match ends at a step, so "/ul/link" does not.
+				if (Regex.IsMatch((String)RemoveSegmentIndex((Object)singleXPath), "^" + Regex.Escape((String)expectedPrefix) + "(\\[|/|$)"))
 				{
 					combinedXPaths.Add((String)CombineSingleRelativeXPath((Object)singleXPath, (Object)segmentXPath));
 				}

@@ -11,7 +11,7 @@ namespace Ixvivia.Tests
         [Fact]
         public void XPathCombinerCombinesMatchingLines()
         {
-            string lines = "/ul/li[3]/a\r\n/div/p\r\n/ul/li[2]/a[@href='/x/y']\r\n/ul/li[1]";
+            string lines = "/ul/li[3]/a\r\n/div/p\r\n/ul/link/a\r\n/ul/li[2]/a[@href='/x/y']\r\n/ul/li[1]";
             Assert.Equal(new[] { "/ul/li[1]/a", "/ul/li[1]/a[@href='/x/y']", "/ul/li[1]" },
                 XPathCombiner.CombineRelativeXPaths(lines, "/ul/li[1]"));
             Assert.Equal(new[] { "//div/span", "/ol/li" }, XPathCombiner.CombineRelativeXPaths("//div/span\r\n/ol/li", ""));
