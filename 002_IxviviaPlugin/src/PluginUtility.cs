@@ -58,7 +58,8 @@ namespace Ixvivia.Plugin
         public static string GetConfigFilePath()
         {
             // Uses the calling assembly's simple name, so an assembly named Foo gives "Foo.cfg".
-            return GetConfigFilePathPrivate(Assembly.GetCallingAssembly().GetName().Name + ".cfg", Assembly.GetCallingAssembly());
+            Assembly pluginAssembly = Assembly.GetCallingAssembly();
+            return GetConfigFilePathPrivate(pluginAssembly.GetName().Name + ".cfg", pluginAssembly);
         }
 
         /// <summary>
